@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace GEst.UI
+{
+    public class BaseForm : Form
+    {
+    }
+}
