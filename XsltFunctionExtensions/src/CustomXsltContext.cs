@@ -24,8 +24,6 @@ namespace XsltFunctionExtensions
             [MethodImpl(MethodImplOptions.NoInlining)]
             public ExtensionFunction()
             {
-                // The properties below return literals rather than these fields, so changing a
-                // value here changes nothing the XPath engine reads.
                 this.argTypes = new XPathResultType[0];
                 this.maxArgs = 1;
                 this.minArgs = 1;
@@ -49,9 +47,7 @@ namespace XsltFunctionExtensions
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    // This builds a new empty array on every call, so callers cannot change shared
-                    // state through it.
-                    return new XPathResultType[0] { };
+                    return this.argTypes;
                 }
             }
 
@@ -63,7 +59,7 @@ namespace XsltFunctionExtensions
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return 1;
+                    return this.maxArgs;
                 }
             }
 
@@ -72,7 +68,7 @@ namespace XsltFunctionExtensions
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return 1;
+                    return this.minArgs;
                 }
             }
 
@@ -84,7 +80,7 @@ namespace XsltFunctionExtensions
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    return XPathResultType.String;
+                    return this.returnType;
                 }
             }
 
