@@ -24,7 +24,7 @@ namespace XsltFunctionExtensions
                 return false;
             }
 
-            public override IXsltContextFunction ResolveFunction(string prefix, string name, XPathResultType[] ArgTypes)
+            public override IXsltContextFunction ResolveFunction(string prefix, string name, XPathResultType[] argTypes)
             {
                 return name == "GetAge" ? new ExtensionFunction() : null;
             }
